@@ -8,9 +8,9 @@ namespace AquawulfBrowserTabs {
 			InitializeComponent();
 			// If the images cannot be loaded, the window keeps its designer appearance.
 			try {
-				_stylePath = Application.StartupPath + @"\data\";
-				BackgroundImage = Image.FromFile(_stylePath + "images\\000.png");
-				button1.BackgroundImage = Image.FromFile(_stylePath + "images\\013.png");
+				_stylePath = Application.StartupPath + @"/data/";
+				BackgroundImage = Image.FromFile(_stylePath + "images/000.png");
+				button1.BackgroundImage = Image.FromFile(_stylePath + "images/013.png");
 			} catch {}
 			button1.MouseHover += new EventHandler(button1_MouseHover);
 			button1.MouseLeave += new EventHandler(button1_MouseLeave);
@@ -36,7 +36,7 @@ namespace AquawulfBrowserTabs {
 			// text that Menu puts on its buttons exactly.
 			switch ((sender as Button).Text) {
 				case "Clear History":
-					System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Aquawulf\history.ini");
+					System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"/Aquawulf/history.ini");
 					aquawulf1.textBox1.Items.Clear();
 					break;
 				case "Open File":
@@ -74,19 +74,22 @@ namespace AquawulfBrowserTabs {
 				case "Exit":
 					Close();
 					break;
+				default:
+					aquawulf1.specialTabControl1.selectedTab.Browser.Url = new Uri((sender as Button).Text);
+					break;
 			}
 		}
 		void button1_MouseUp(object sender, MouseEventArgs e) {
-			button1.BackgroundImage = Image.FromFile(_stylePath + "images\\013.png");
+			button1.BackgroundImage = Image.FromFile(_stylePath + "images/013.png");
 		}
 		void button1_MouseDown(object sender, MouseEventArgs e) {
-			button1.BackgroundImage = Image.FromFile(_stylePath + "images\\015.png");
+			button1.BackgroundImage = Image.FromFile(_stylePath + "images/015.png");
 		}
 		void button1_MouseLeave(object sender, EventArgs e) {
-			button1.BackgroundImage = Image.FromFile(_stylePath + "images\\013.png");
+			button1.BackgroundImage = Image.FromFile(_stylePath + "images/013.png");
 		}
 		void button1_MouseHover(object sender, EventArgs e) {
-			button1.BackgroundImage = Image.FromFile(_stylePath + "images\\014.png");
+			button1.BackgroundImage = Image.FromFile(_stylePath + "images/014.png");
 		}
 		void labelResize_MouseDown1(object sender, MouseEventArgs e) {
 			// Dragging only starts when the cursor is within 5 pixels of the bottom-right corner.
