@@ -1,0 +1,122 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using aquawulf;
+using AquawulfBrowserTabs;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Every test puts the user's own history.ini back as it was.
+public class Tests : IDisposable {
+	static readonly string History = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/Aquawulf/history.ini";
+	readonly string _savedHistory = File.Exists(History) ? File.ReadAllText(History) : null;
+
+	public void Dispose() {
+		foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
+			form.Dispose();
+		}
+		if (_savedHistory != null) {
+			File.WriteAllText(History, _savedHistory);
+		} else {
+			File.Delete(History);
+		}
+	}
+	static Uri Page(string title) {
+		string path = Path.Combine(Path.GetTempPath(), title + ".html");
+		File.WriteAllText(path, "<html><head><title>" + title + "</title></head><body>The page " + title + "</body></html>");
+		return new Uri(path);
+	}
+	static MainForm Open(string address) {
+		MainForm form = new MainForm(address);
+		form.Show();
+		form.aquawulf1.textBox1.Items.Clear();
+		return form;
+	}
+	static void Enter(Aquawulf bar, string text) {
+		bar.textBox1.Text = text;
+		typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar.textBox1, new object[] { new KeyEventArgs(Keys.Enter) });
+	}
+	static Button[] MenuButtons(MainForm form) {
+		form.button1.PerformClick();
+		Form menu = (Form)typeof(MainForm).GetField("_menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		return menu.Controls[0].Controls.Cast<Button>().ToArray();
+	}
+	static void Choose(MainForm form, string text) {
+		MenuButtons(form).Single(button => button.Text == text).PerformClick();
+	}
+
+	[Fact]
+	public void StartsWithOrWithoutAnAddress() {
+		Uri page = Page("start");
+		Assert.Equal(page, Open(page.AbsoluteUri).aquawulf1.specialTabControl1.selectedTab.Browser.Url);
+		Assert.Null(Open(null).aquawulf1.specialTabControl1.selectedTab.Browser.Url);
+	}
+	[Fact]
+	public void AddressBarOpensInTheSelectedTabAndListsTheAddress() {
+		Aquawulf bar = Open(null).aquawulf1;
+		bar.specialTabControl1.addTab();
+		Uri page = Page("typed");
+		Enter(bar, page.AbsoluteUri);
+		Assert.Equal(page, bar.specialTabControl1.selectedTab.Browser.Url);
+		Enter(bar, "");
+		Enter(bar, "http://bad host/");
+		Enter(bar, "localhost:1");
+		Assert.Equal(new Uri("http://localhost:1"), bar.specialTabControl1.selectedTab.Browser.Url);
+		Assert.Equal(new object[] { page.AbsoluteUri, "http://localhost:1" }, bar.textBox1.Items.Cast<object>());
+	}
+	[Fact]
+	public void HistoryIsKeptAcrossAClose() {
+		File.Delete(History);
+		Assert.Empty(new Aquawulf().textBox1.Items);
+		MainForm form = Open(null);
+		form.aquawulf1.textBox1.Items.AddRange(new object[] { "http://first.example/", "http://second.example/" });
+		form.Close();
+		Assert.Equal(new object[] { "http://first.example/", "http://second.example/" }, new Aquawulf().textBox1.Items.Cast<object>());
+	}
+	[Fact]
+	public void TabsAreAddedSelectedAndTitled() {
+		SpecialTabControl tabs = Open(null).aquawulf1.specialTabControl1;
+		SpecialTab first = tabs.selectedTab;
+		tabs.addTab();
+		Assert.NotSame(first, tabs.selectedTab);
+		Assert.Null(tabs.selectedTab.Browser.Url);
+		Uri page = Page("titled");
+		tabs.addTab(page);
+		Assert.Equal(page, tabs.selectedTab.Browser.Url);
+		Assert.Equal("titled", tabs.selectedTab.Header.Text);
+		first.Header.PerformClick();
+		Assert.Same(first, tabs.selectedTab);
+	}
+	[Fact]
+	public void SnapshotShowsThePage() {
+		Browser browser = Open(Page("snapshot").AbsoluteUri).aquawulf1.specialTabControl1.selectedTab.Browser;
+		Bitmap snapshot = browser.takeSnapshot();
+		Assert.Equal(browser.Size, snapshot.Size);
+		Color background = snapshot.GetPixel(0, 0);
+		Assert.Contains(Enumerable.Range(0, 40 * 40), i => snapshot.GetPixel(i % 40, i / 40) != background);
+	}
+	[Fact]
+	public void MenuListsTheNewestAddressesAndRunsItsCommands() {
+		MainForm form = Open(null);
+		Uri[] pages = { Page("one"), Page("two"), Page("three") };
+		foreach (Uri page in pages) {
+			Enter(form.aquawulf1, page.AbsoluteUri);
+		}
+		Button[] recent = MenuButtons(form).Skip(9).ToArray();
+		Assert.Equal(new[] { pages[2].AbsoluteUri, pages[1].AbsoluteUri, pages[0].AbsoluteUri }, recent.Take(3).Select(button => button.Text));
+		Assert.All(recent, button => Assert.Equal(button.Text != "", button.Visible));
+		SpecialTab before = form.aquawulf1.specialTabControl1.selectedTab;
+		Choose(form, "New Tab");
+		Assert.NotSame(before, form.aquawulf1.specialTabControl1.selectedTab);
+		Choose(form, pages[1].AbsoluteUri);
+		Assert.Equal(pages[1], form.aquawulf1.specialTabControl1.selectedTab.Browser.Url);
+		form.aquawulf1.AquawulfClose(null, null);
+		Choose(form, "Clear History");
+		Assert.Empty(form.aquawulf1.textBox1.Items);
+		Assert.False(File.Exists(History));
+	}
+}
