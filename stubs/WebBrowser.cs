@@ -28,6 +28,7 @@ namespace aquawulf {
 				if (DocumentTitleChanged != null) {
 					DocumentTitleChanged(this, EventArgs.Empty);
 				}
+				_text = Regex.Replace(_document, "<[^>]*>", "");
 				Invalidate();
 			}
 		}
@@ -47,10 +48,10 @@ namespace aquawulf {
 		}
 		protected override void OnPaint(PaintEventArgs e) {
 			base.OnPaint(e);
-			string text = Regex.Replace(_document, "<[^>]*>", "");
-			TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, Color.Black, TextFormatFlags.WordBreak);
+			TextRenderer.DrawText(e.Graphics, _text, Font, ClientRectangle, Color.Black, TextFormatFlags.WordBreak);
 		}
 		private Uri _url;
 		private string _document = "";
+		private string _text = "";
 	}
 }
