@@ -93,7 +93,7 @@ namespace AquawulfBrowserTabs {
 		}
 		void labelResize_MouseDown1(object sender, MouseEventArgs e) {
 			// Dragging only starts when the cursor is within 5 pixels of the bottom-right corner.
-			if ((Cursor.Position.X > this.Width - 5) && (Cursor.Position.Y > this.Height - 5)) {
+			if ((e.X > this.Width - 5) && (e.Y > this.Height - 5)) {
 				Sizing = true;
 				// This keeps the gap between the cursor and the right and bottom edges, so the
 				// corner does not jump to the cursor when dragging begins.
@@ -112,7 +112,7 @@ namespace AquawulfBrowserTabs {
 			} else {
 				// The hover zone is 10 pixels, wider than the 5-pixel grab zone, so the resize
 				// cursor appears before a drag can begin.
-				if ((Cursor.Position.X > this.Width - 10) && (Cursor.Position.Y > this.Height - 10)) {
+				if ((e.X > this.Width - 10) && (e.Y > this.Height - 10)) {
 					this.Cursor = Cursors.SizeNWSE;
 				} else {
 					this.Cursor = Cursors.Default;

@@ -40,6 +40,10 @@ public class Tests : IDisposable {
 		bar.textBox1.Text = text;
 		typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar.textBox1, new object[] { new KeyEventArgs(Keys.Enter) });
 	}
+	static void Mouse(MainForm form, string handler, Point at) {
+		Cursor.Position = form.PointToScreen(at);
+		typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+	}
 	static Button[] MenuButtons(MainForm form) {
 		form.button1.PerformClick();
 		Form menu = (Form)typeof(MainForm).GetField("_menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -118,5 +122,19 @@ public class Tests : IDisposable {
 		Choose(form, "Clear History");
 		Assert.Empty(form.aquawulf1.textBox1.Items);
 		Assert.False(File.Exists(History));
+	}
+	[Fact]
+	public void BottomRightCornerResizesTheWindowAwayFromTheScreenOrigin() {
+		MainForm form = Open(null);
+		form.Location = new Point(200, 300);
+		Size size = form.Size;
+		Mouse(form, "OnMouseDown", new Point(size.Width - 2, size.Height / 2));
+		Mouse(form, "OnMouseMove", new Point(size.Width - 40, size.Height / 2 + 20));
+		Mouse(form, "OnMouseUp", new Point(size.Width - 40, size.Height / 2 + 20));
+		Assert.Equal(size, form.Size);
+		Mouse(form, "OnMouseDown", new Point(size.Width - 2, size.Height - 2));
+		Mouse(form, "OnMouseMove", new Point(size.Width + 28, size.Height + 18));
+		Mouse(form, "OnMouseUp", new Point(size.Width + 28, size.Height + 18));
+		Assert.Equal(size + new Size(30, 20), form.Size);
 	}
 }
