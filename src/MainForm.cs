@@ -58,9 +58,11 @@ namespace AquawulfBrowserTabs {
 						SaveFileDialog ofd = new SaveFileDialog();
 						ofd.Filter = ".bmp|*.bmp";
 						if (ofd.ShowDialog() == DialogResult.OK) {
-							aquawulf1.specialTabControl1.selectedTab.Browser.takeSnapshot().Save(ofd.FileName);
+							aquawulf1.specialTabControl1.selectedTab.Browser.takeSnapshot().Save(ofd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
 						}
-					} catch { }
+					} catch (Exception ex) {
+						MessageBox.Show(ex.Message, "Snapshot", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 					break;
 				case "Guide":
 					aquawulf1.specialTabControl1.addTab(new Uri("http://browser-guide.example/"));

@@ -96,10 +96,22 @@ public class Tests : IDisposable {
 		Assert.Same(first, tabs.selectedTab);
 	}
 	[Fact]
-	public void SnapshotShowsThePage() {
-		Browser browser = Open(Page("snapshot").AbsoluteUri).aquawulf1.specialTabControl1.selectedTab.Browser;
-		Bitmap snapshot = browser.takeSnapshot();
-		Assert.Equal(browser.Size, snapshot.Size);
+	public void SnapshotSavesTheShownPageAsBitmap() {
+		MainForm form = Open(Page("snapshot").AbsoluteUri);
+		string file = Path.Combine(Path.GetTempPath(), "snapshot.bmp");
+		File.Delete(file);
+		Timer answer = new Timer();
+		answer.Tick += delegate {
+			answer.Stop();
+			Form dialog = Application.OpenForms.Cast<Form>().Last();
+			dialog.Controls.OfType<ComboBox>().Single(box => box.Text == "").Text = file;
+			((Button)dialog.AcceptButton).PerformClick();
+		};
+		answer.Start();
+		Choose(form, "Snapshot");
+		Assert.Equal("BM", File.ReadAllText(file).Substring(0, 2));
+		Bitmap snapshot = new Bitmap(file);
+		Assert.Equal(form.aquawulf1.specialTabControl1.selectedTab.Browser.Size, snapshot.Size);
 		Color background = snapshot.GetPixel(0, 0);
 		Assert.Contains(Enumerable.Range(0, 40 * 40), i => snapshot.GetPixel(i % 40, i / 40) != background);
 	}
