@@ -82,16 +82,24 @@ namespace AquawulfBrowserTabs {
 			}
 		}
 		void button1_MouseUp(object sender, MouseEventArgs e) {
-			button1.BackgroundImage = Image.FromFile(_stylePath + "images/013.png");
+			using (button1.BackgroundImage) {
+				button1.BackgroundImage = Image.FromFile(_stylePath + "images/013.png");
+			}
 		}
 		void button1_MouseDown(object sender, MouseEventArgs e) {
-			button1.BackgroundImage = Image.FromFile(_stylePath + "images/015.png");
+			using (button1.BackgroundImage) {
+				button1.BackgroundImage = Image.FromFile(_stylePath + "images/015.png");
+			}
 		}
 		void button1_MouseLeave(object sender, EventArgs e) {
-			button1.BackgroundImage = Image.FromFile(_stylePath + "images/013.png");
+			using (button1.BackgroundImage) {
+				button1.BackgroundImage = Image.FromFile(_stylePath + "images/013.png");
+			}
 		}
 		void button1_MouseHover(object sender, EventArgs e) {
-			button1.BackgroundImage = Image.FromFile(_stylePath + "images/014.png");
+			using (button1.BackgroundImage) {
+				button1.BackgroundImage = Image.FromFile(_stylePath + "images/014.png");
+			}
 		}
 		void labelResize_MouseDown1(object sender, MouseEventArgs e) {
 			// Dragging only starts when the cursor is within 5 pixels of the bottom-right corner.
