@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -109,8 +110,8 @@ public class Tests : IDisposable {
 		};
 		answer.Start();
 		Choose(form, "Snapshot");
-		Assert.Equal("BM", File.ReadAllText(file).Substring(0, 2));
 		Bitmap snapshot = new Bitmap(file);
+		Assert.Equal(ImageFormat.Bmp, snapshot.RawFormat);
 		Assert.Equal(form.aquawulf1.specialTabControl1.selectedTab.Browser.Size, snapshot.Size);
 		Color background = snapshot.GetPixel(0, 0);
 		Assert.Contains(Enumerable.Range(0, 40 * 40), i => snapshot.GetPixel(i % 40, i / 40) != background);
