@@ -17,9 +17,9 @@ namespace AquawulfBrowserTabs {
 			button1.MouseDown += new MouseEventHandler(button1_MouseDown);
 			button1.MouseUp += new MouseEventHandler(button1_MouseUp);
 			
-			MouseUp += new MouseEventHandler(labelResize_MouseUp1);
-			MouseMove += new MouseEventHandler(labelResize_MouseMove1);
-			MouseDown += new MouseEventHandler(labelResize_MouseDown1);
+			MouseUp += new MouseEventHandler(MainForm_MouseUp);
+			MouseMove += new MouseEventHandler(MainForm_MouseMove);
+			MouseDown += new MouseEventHandler(MainForm_MouseDown);
 			_menu = new Menu();
 			_menu.MenuSelected += new EventHandler(menuSelected);
 			Closing += aquawulf1.AquawulfClose;
@@ -101,7 +101,7 @@ namespace AquawulfBrowserTabs {
 				button1.BackgroundImage = Image.FromFile(_stylePath + "images/014.png");
 			}
 		}
-		void labelResize_MouseDown1(object sender, MouseEventArgs e) {
+		void MainForm_MouseDown(object sender, MouseEventArgs e) {
 			// Dragging only starts when the cursor is within 5 pixels of the bottom-right corner.
 			if ((e.X > this.Width - 5) && (e.Y > this.Height - 5)) {
 				Sizing = true;
@@ -111,7 +111,7 @@ namespace AquawulfBrowserTabs {
 				this.Cursor = Cursors.SizeNWSE;
 			}
 		}
-		void labelResize_MouseMove1(object sender, MouseEventArgs e) {
+		void MainForm_MouseMove(object sender, MouseEventArgs e) {
 			if (Sizing) {
 				Rectangle r = this.RectangleToScreen(new Rectangle(368, 200, this.Width, this.Height));
 				r.Offset(this.SizeOffset);
@@ -129,7 +129,7 @@ namespace AquawulfBrowserTabs {
 				}
 			}
 		}
-		void labelResize_MouseUp1(object sender, MouseEventArgs e) {
+		void MainForm_MouseUp(object sender, MouseEventArgs e) {
 			Sizing = false;
 			// This releases the cursor clip set while dragging; otherwise the cursor would stay
 			// confined.
