@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace AquawulfBrowserTabs {
 	public partial class MainForm : Form {
-		public MainForm(string Data) {
+		public MainForm(string address) {
 			InitializeComponent();
 			// If the images cannot be loaded, the window keeps its designer appearance.
 			try {
@@ -25,9 +25,9 @@ namespace AquawulfBrowserTabs {
 			Closing += aquawulf1.AquawulfClose;
 			// This replaces the designer's fixed maximum with the primary screen's working area.
 			MaximumSize = Screen.PrimaryScreen.WorkingArea.Size;
-			if (Data != null) {
-				// Data must be an absolute URI, or the Uri constructor throws.
-				aquawulf1.specialTabControl1.selectedTab.Browser.Url = new Uri(Data);
+			if (address != null) {
+				// The address must be an absolute URI, or the Uri constructor throws.
+				aquawulf1.specialTabControl1.selectedTab.Browser.Url = new Uri(address);
 			}
 		}
 		private void menuSelected(object sender, EventArgs e) {
