@@ -37,7 +37,7 @@ namespace AquawulfBrowserTabs {
 			switch ((sender as Button).Text) {
 				case "Clear History":
 					System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"/Aquawulf/history.ini");
-					aquawulf1.textBox1.Items.Clear();
+					aquawulf1.addressBox.Items.Clear();
 					break;
 				case "Open File":
 					try {
@@ -157,16 +157,16 @@ namespace AquawulfBrowserTabs {
 					// than ten items, the first out-of-range index throws and the catch stops the
 					// copying. For example, with 3 items, list[0..2] hold the last three addresses
 					// and the rest stay empty.
-					list[0] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 1];
-					list[1] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 2];
-					list[2] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 3];
-					list[3] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 4];
-					list[4] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 5];
-					list[5] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 6];
-					list[6] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 7];
-					list[7] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 8];
-					list[8] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 9];
-					list[9] = (string)aquawulf1.textBox1.Items[aquawulf1.textBox1.Items.Count - 10];
+					list[0] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 1];
+					list[1] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 2];
+					list[2] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 3];
+					list[3] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 4];
+					list[4] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 5];
+					list[5] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 6];
+					list[6] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 7];
+					list[7] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 8];
+					list[8] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 9];
+					list[9] = (string)aquawulf1.addressBox.Items[aquawulf1.addressBox.Items.Count - 10];
 				} catch { }
 				_menu.listSetup(list);
 				_menu.Show();

@@ -34,12 +34,12 @@ public class Tests : IDisposable {
 	static MainForm Open(string address) {
 		MainForm form = new MainForm(address);
 		form.Show();
-		form.aquawulf1.textBox1.Items.Clear();
+		form.aquawulf1.addressBox.Items.Clear();
 		return form;
 	}
 	static void Enter(Aquawulf bar, string text) {
-		bar.textBox1.Text = text;
-		typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar.textBox1, new object[] { new KeyEventArgs(Keys.Enter) });
+		bar.addressBox.Text = text;
+		typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar.addressBox, new object[] { new KeyEventArgs(Keys.Enter) });
 	}
 	static void Mouse(MainForm form, string handler, Point at) {
 		Cursor.Position = form.PointToScreen(at);
@@ -71,16 +71,16 @@ public class Tests : IDisposable {
 		Enter(bar, "http://bad host/");
 		Enter(bar, "localhost:1");
 		Assert.Equal(new Uri("http://localhost:1"), bar.specialTabControl1.selectedTab.Browser.Url);
-		Assert.Equal(new object[] { page.AbsoluteUri, "http://localhost:1" }, bar.textBox1.Items.Cast<object>());
+		Assert.Equal(new object[] { page.AbsoluteUri, "http://localhost:1" }, bar.addressBox.Items.Cast<object>());
 	}
 	[Fact]
 	public void HistoryIsKeptAcrossAClose() {
 		File.Delete(History);
-		Assert.Empty(new Aquawulf().textBox1.Items);
+		Assert.Empty(new Aquawulf().addressBox.Items);
 		MainForm form = Open(null);
-		form.aquawulf1.textBox1.Items.AddRange(new object[] { "http://first.example/", "http://second.example/" });
+		form.aquawulf1.addressBox.Items.AddRange(new object[] { "http://first.example/", "http://second.example/" });
 		form.Close();
-		Assert.Equal(new object[] { "http://first.example/", "http://second.example/" }, new Aquawulf().textBox1.Items.Cast<object>());
+		Assert.Equal(new object[] { "http://first.example/", "http://second.example/" }, new Aquawulf().addressBox.Items.Cast<object>());
 	}
 	[Fact]
 	public void TabsAreAddedSelectedAndTitled() {
@@ -133,7 +133,7 @@ public class Tests : IDisposable {
 		Assert.Equal(pages[1], form.aquawulf1.specialTabControl1.selectedTab.Browser.Url);
 		form.aquawulf1.AquawulfClose(null, null);
 		Choose(form, "Clear History");
-		Assert.Empty(form.aquawulf1.textBox1.Items);
+		Assert.Empty(form.aquawulf1.addressBox.Items);
 		Assert.False(File.Exists(History));
 	}
 	[Fact]
